@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace TextResolverStandard.Resolver.PNR
+{
+    using Common;
+    using Common.Base;
+    using Dtos;
+    using Handler;
+
+    /// <summary>
+    /// Parses the text of a booking record.
+    /// </summary>
+    public class PnrResolver
+    {
+        /// <summary>
+        ///  简易解析
+        /// </summary>
+        /// <param name="pnrText"></param>
+        /// <returns></returns>
+        public SimplePnrInfo SimplePnrResolver(string pnrText)
+        {
+            pnrText = pnrText.ToUpper();
+            SimplePnrInfo simplePnrInfo = new SimplePnrInfo() { WholeText = pnrText };
+            var pnrLines = pnrText.Filter().EtermRecSplit();
+
+            for (int i = 0; i < pnrLines.Count; i++)
+            {
+                var currentLine = pnrLines[i].TrimEnd('+').TrimEnd('-').Trim();
+                var preline = i == 0 ? "" : pnrLines[i - 1].Replace("\n", string.Empty);
+                // Every line gets every handler type. Only the matching handler with the lowest
+                // ResolverSort runs. Handlers share simplePnrInfo, so a handler's match can depend
+                // on lines handled earlier.
+                var list = CreateClassFactory.GetAllSubclass<IPnrBaseHandler>();
+                EtermTextInfo etermTextInfo = new EtermTextInfo()
+                {
+                    CurrentTextLine = currentLine,
+                    PreTextLine = preline,
+                    OrignialCurrentTextLine = pnrLines[i]
+                };
+
+                // Matching handlers are built twice: once for IsMatch and again to run.
+                var handler = list
+                    .Where(o => CreateClassFactory.CreateTypeObject<SimplePnrInfo, PnrBaseHandler>(o, simplePnrInfo).IsMatch(etermTextInfo))
+                    .Select(o => CreateClassFactory.CreateTypeObject<SimplePnrInfo, PnrBaseHandler>(o, simplePnrInfo)).OrderBy(o => o.ResolverSort).FirstOrDefault();
+                handler?.HandlerResoler(etermTextInfo);
+            }
+
+            return simplePnrInfo;
+        }
+
+        public List<string> GetSSRAndOSIText(string pnrText)
+        {
+            List<string> returnList = new List<string>();
+            pnrText = pnrText.ToUpper();
+            var pnrLines = pnrText.EtermRecSplit();
+            //SSR FOID
+            //SSR DOCS
+            //OSI
+            Regex regexSetSSR_a = new Regex("[0-9]{1,}\\.{1}SSR FOID");
+            // Each pattern needs the item number right before the keyword with no space, for
+            // example "5.SSR DOCS".
+            Regex regexSetSSR_b = new Regex("[0-9]{1,}\\.{1}SSR DOCS");
+            Regex regexSetSSR_c = new Regex("[0-9]{1,}\\.{1}SSR DOCA");
+            Regex regexSetOSI = new Regex("[0-9]{1,}\\.{1}OSI");
+
+            foreach (var item in pnrLines)
+            {
+                //SSR - foid
+                IfMatchAddToList(returnList, regexSetSSR_a, item, "SSR FOID");
+                //SSR - docs
+                IfMatchAddToList(returnList, regexSetSSR_b, item, "SSR DOCS");
+                //SSR - DOCA XT CTCT
+                IfMatchAddToList(returnList, regexSetSSR_c, item, "SSR DOCA");
+                //OSI
+                IfMatchAddToList(returnList, regexSetOSI, item, "OSI");
+            }
+            return returnList;
+        }
+
+        public void IfMatchAddToList(List<string> list, Regex regex, string line, string key)
+        {
+            if (regex.IsMatch(line))
+            {
+                // The item number is cut off. Output starts at the keyword, so a line can be added
+                // up to four times.
+                list.Add(line.Substring(line.IndexOf(key)));
+            }
+        }
+    }
+}
