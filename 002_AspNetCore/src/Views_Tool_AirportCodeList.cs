@@ -15,7 +15,6 @@ using WelnoRa.Client.Service;
 #line default
 #line hidden
     #line 1 "Z:\AlveRix\WelnoRa_Client\Server\WelnoRa.Client.Service\Views\Tool\AirportCodeList.cshtml"
-using WelnoRa.Client.ClientEnum;
 
 #line default
 #line hidden
@@ -25,7 +24,6 @@ using Microsoft.Extensions.Options;
 #line default
 #line hidden
     #line 3 "Z:\AlveRix\WelnoRa_Client\Server\WelnoRa.Client.Service\Views\Tool\AirportCodeList.cshtml"
-using WelnoRa.Client.Service.Helpers;
 
 #line default
 #line hidden

@@ -1,0 +1,11 @@
+namespace TextResolverStandard.Common.Base
+{
+    /// <summary>
+    /// 旅客类型
+    /// </summary>
+    public enum PassengerType
+    {
+        Adult,
+        Child
+    }
+}
