@@ -51,8 +51,11 @@ namespace Tests
 
             var items = new PnrResolver().GetSSRAndOSIText(text);
 
-            Assert.Equal(new[] { "SSR FOID", "SSR DOCS", "SSR DOCA", "OSI" }, items.Select(i => i.Substring(0, i.StartsWith("OSI") ? 3 : 8)));
-            Assert.Equal("OSI CA CTCT13800000000", items[3].Trim());
+            Assert.Collection(items,
+                item => Assert.StartsWith("SSR FOID CA HK1 NI110101199001011234", item),
+                item => Assert.StartsWith("SSR DOCS", item),
+                item => Assert.StartsWith("SSR DOCA", item),
+                item => Assert.Equal("OSI CA CTCT13800000000", item.Trim()));
         }
 
         [Fact]
