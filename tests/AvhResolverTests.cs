@@ -42,11 +42,12 @@ namespace Tests
         }
 
         [Fact]
-        public void NextLineWithNothingBeforeItGivesNoFlight()
+        public void NextLineWithNothingBeforeItOrAHeaderAloneGivesNoFlight()
         {
             string screen = string.Join("\r\n", "15MAY(MON) PEKSHA", NextLine("", "2:10"));
 
             Assert.Empty(new AvhResolverImp().ResolveText(screen));
+            Assert.Empty(new AvhResolverImp().ResolveText("15MAY(MON) PEKSHA"));
         }
     }
 }

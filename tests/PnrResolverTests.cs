@@ -43,6 +43,15 @@ namespace Tests
         }
 
         [Fact]
+        public void CodeshareFixedColumnSegmentDropsTheStarFromTheFlightNumber()
+        {
+            SimplePnrInfo info = new PnrResolver().SimplePnrResolver(" 1.WANG/WU MR JX5KQ2\r\n 2. *CA1501 Y   MO15MAY  PEKSHA HK2   0800 1010          E T2T2\r\n");
+
+            PnrSegment segment = info.PnrSegments.Single();
+            Assert.Equal(new object[] { "CA", "1501", true }, new object[] { segment.AirCo, segment.AirNumber, segment.IsShareAirLine });
+        }
+
+        [Fact]
         public void GetSSRAndOSITextKeepsFoidDocsDocaAndOsiLines()
         {
             string text = " 1.WANG/WU MR JX5KQ2\r\n 2.  CA1501 Y   MO15MAY  PEKSHA HK1   0800 1010          E\r\n" +
@@ -73,6 +82,7 @@ namespace Tests
         [InlineData("2.ZHANG/XIAO CHD", "ZHANG/XIAO CHD", "CHD", PassengerType.Child)]
         [InlineData("3.LI/LEI MSTR(12MAR18)", "LI/LEI MSTR", "MSTR", PassengerType.Child)]
         [InlineData("4.ZHOU/YU YTH", "ZHOU/YU YTH", "YTH", PassengerType.Adult)]
+        [InlineData("5.SCOTT/JOHN SC", "SCOTT/JOHN SC", "SC", PassengerType.Adult)]
         public void PassengerTitleAndChildRules(string line, string name, string title, PassengerType type)
         {
             var handler = new PnrPassengerHandler(new SimplePnrInfo());

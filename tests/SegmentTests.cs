@@ -40,6 +40,14 @@ namespace Tests
         }
 
         [Fact]
+        public void SSResolveReadsTheAirlineAfterBlanksFollowingTheDot()
+        {
+            var ss = new SSResolve().Resolve(" 1.  CZ3101 E   SA29AUG  HKGSZV HK1   1220 1620        E");
+
+            Assert.Equal(new[] { "CZ", "3101" }, new[] { ss.AirCo, ss.AirNumber });
+        }
+
+        [Fact]
         public void SSResolveGivesNullOnALineThatDoesNotParse()
         {
             Assert.Null(new SSResolve().Resolve("1.CZ"));

@@ -68,10 +68,10 @@ namespace CommandTextResolver.AVH
                     // checks that line right away.
                     avhtextList.RemoveAt(i);
                 }
-                if (avhtextList[i].Trim().StartsWith("**"))
+                while (i < avhtextList.Count && avhtextList[i].Trim().StartsWith("**"))
                 {
-                    // The loop does not step back after a removal, so the line that moves into
-                    // slot i is not checked on this pass.
+                    // The line that moves into slot i is checked again, so a run of "**" lines
+                    // is removed whole.
                     avhtextList.RemoveAt(i);
                 }
             }

@@ -46,7 +46,7 @@ namespace TextResolverStandard.Resolver.SS
                 {
                     ItemNo = itemNo,
                     FlightNo = airNumber.ToString(),
-                    AirCo = airNo.Replace("*", string.Empty).Substring(0, 2),
+                    AirCo = airNo.Trim().Replace("*", string.Empty).Substring(0, 2),
                     AirNumber = airNo.Substring(4),
                     Seat = airSeat,
                     FlightDate = flightDate,

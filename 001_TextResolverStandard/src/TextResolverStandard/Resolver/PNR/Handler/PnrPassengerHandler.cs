@@ -100,7 +100,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             string specialAppellation = string.Empty;
             foreach (var item in TextResolverConfig._SpecialAppellationCodes.Split(',').Where(item => nameAndAppellation.ToUpper().EndsWith(item)))
             {
-                int appos = nameAndAppellation.IndexOf(item, StringComparison.Ordinal);
+                int appos = nameAndAppellation.LastIndexOf(item, StringComparison.Ordinal);
                 specialAppellation = nameAndAppellation.Substring(appos);
                 break;
             }
@@ -130,7 +130,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             }
             else if (!string.IsNullOrEmpty(specialAppellation))
             {
-                returnName = nameAndAppellation.Replace(specialAppellation, string.Empty).Trim();
+                returnName = nameAndAppellation.Remove(nameAndAppellation.LastIndexOf(specialAppellation, StringComparison.Ordinal)).Trim();
                 appellation = specialAppellation;
             }
             else

@@ -280,7 +280,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
                 ItemNo = itemNo,
                 FlightNo = airlineFlightNo,
                 AirCo = airlineFlightNo.Replace("*", string.Empty).Substring(0, 2),
-                AirNumber = airlineFlightNo.Substring(2),
+                AirNumber = airlineFlightNo.Replace("*", string.Empty).Substring(2),
                 Seat = seat,
                 FlightDate = date,
                 DepartAirport = segment.Substring(0, 3),
