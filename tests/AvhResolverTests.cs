@@ -1,4 +1,3 @@
-using System.Linq;
 using CommandTextResolver.AVH;
 using Xunit;
 
