@@ -74,6 +74,10 @@ namespace TextResolverStandard.Common
                 }
                 else
                 {
+                    // A closing separator lets the last line be split, glued and trimmed like the
+                    // others.
+                    pnrText += Define.EtermLineBreak;
+                    mc = regex.Matches(pnrText);
                     for (int i = 0; i < mc.Count; i++)
                     {
 
