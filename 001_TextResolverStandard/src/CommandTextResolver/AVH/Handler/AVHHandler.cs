@@ -17,7 +17,7 @@ namespace CommandTextResolver.AVH.Handler
         /// </summary>
         /// <param name="currenttextline"></param>
         /// <returns></returns>
-        private string GetShareAirlineNo(ref string currenttextline)
+        private string GetShareAirlineNo(string currenttextline)
         {
             // A leading "*" marks a code-share flight. The text after the "*" in the first column
             // is the shared flight number.
@@ -60,7 +60,7 @@ namespace CommandTextResolver.AVH.Handler
         /// </summary>
         /// <param name="currenttextline"></param>
         /// <returns></returns>
-        private string GetDAirportareport(string currenttextline)
+        private string GetDAirport(string currenttextline)
         {
             return currenttextline.Substring(44, 3).Trim();
         }
@@ -160,7 +160,7 @@ namespace CommandTextResolver.AVH.Handler
         /// </summary>
         /// <param name="currenttextline"></param>
         /// <returns></returns>
-        private string GetEDK(string currenttextline)
+        private string GetETK(string currenttextline)
         {
             if (currenttextline.Length >= 75)
             {
@@ -175,10 +175,10 @@ namespace CommandTextResolver.AVH.Handler
             // "[A-Z]*" also matches an empty string, so a flight number that starts with a digit
             // gives "" rather than null.
             string strCommand = "[A-Z]*";
-            MatchCollection dateList = Utils.GetRegexCollection(strCommand, airNo);
-            if (dateList.Count > 0)
+            MatchCollection airCoList = Utils.GetRegexCollection(strCommand, airNo);
+            if (airCoList.Count > 0)
             {
-                return dateList[0].Value.Trim();
+                return airCoList[0].Value.Trim();
             }
             return null;
         }
@@ -252,13 +252,12 @@ namespace CommandTextResolver.AVH.Handler
         AVHOutput IAVHHandler.Handle(AVHInput avhinput)
         {
             AVHOutput avhoutput = new AVHOutput();
-            string currenttextLine = avhinput.CurrentTextLine;
 
-            avhoutput.ShareAirLineNO = this.GetShareAirlineNo(ref currenttextLine);
+            avhoutput.ShareAirLineNO = this.GetShareAirlineNo(avhinput.CurrentTextLine);
             avhoutput.InfoClass = this.GetInfoClass(avhinput.CurrentTextLine);
             avhoutput.SeatInfoList = this.GetSeatInfoList(avhinput);
 
-            avhoutput.D_airport = this.GetDAirportareport(avhinput.CurrentTextLine);
+            avhoutput.D_airport = this.GetDAirport(avhinput.CurrentTextLine);
             avhoutput.A_airport = this.GetAAirport(avhinput.CurrentTextLine);
             avhoutput.TimeD  = this.GetTimeD(avhinput.CurrentTextLine);
             avhoutput.TimeA = this.GetTimeA(avhinput.CurrentTextLine);
@@ -266,7 +265,7 @@ namespace CommandTextResolver.AVH.Handler
             avhoutput.TAirN = this.GetStopTimes(avhinput.CurrentTextLine);
             avhoutput.BookSeat = this.GetCanReserveSeat(avhinput.CurrentTextLine);
             avhoutput.FoodClass = this.GetFoodClass(avhinput.CurrentTextLine);
-            avhoutput.ETK = this.GetEDK(avhinput.CurrentTextLine);
+            avhoutput.ETK = this.GetETK(avhinput.CurrentTextLine);
 
             avhoutput.AirLineNO = this.GetAirlineNo(avhinput);
             avhoutput.Port = this.GetDepPort(avhinput.NextTextLine);
