@@ -111,7 +111,7 @@ namespace Tests
         [InlineData(null, "")]
         public void BookingCodeIsTakenOnlyFromSixCodeCharactersEndingThePreviousLine(string previousLine, string code)
         {
-            Assert.Equal(code, PnrSegmentHandler.SetPnrCode(new EtermTextInfo { PreTextLine = previousLine }));
+            Assert.Equal(code, PnrSegmentHandler.GetPnrCode(new EtermTextInfo { PreTextLine = previousLine }));
         }
     }
 }

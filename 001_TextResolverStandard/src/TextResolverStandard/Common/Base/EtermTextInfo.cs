@@ -2,7 +2,7 @@ namespace TextResolverStandard.Common.Base
 {
     /// <summary>
     /// One line with its neighbours, passed to each handler. CurrentTextLine is the normalised
-    /// form, and OrignialCurrentTextLine keeps the display columns used for port fields.
+    /// form, and OriginalCurrentTextLine keeps the display columns used for port fields.
     /// </summary>
     public class EtermTextInfo
     {
@@ -14,7 +14,7 @@ namespace TextResolverStandard.Common.Base
         /// <summary>
         /// 当前行的pnr样式
         /// </summary>
-        public string OrignialCurrentTextLine { get; set; }
+        public string OriginalCurrentTextLine { get; set; }
 
         public string PreTextLine { get; set; }
 

@@ -38,14 +38,14 @@ namespace TextResolverStandard.Resolver.PNR
                 {
                     CurrentTextLine = currentLine,
                     PreTextLine = preline,
-                    OrignialCurrentTextLine = pnrLines[i]
+                    OriginalCurrentTextLine = pnrLines[i]
                 };
 
                 // Matching handlers are built twice: once for IsMatch and again to run.
                 var handler = list
                     .Where(o => CreateClassFactory.CreateTypeObject<SimplePnrInfo, PnrBaseHandler>(o, simplePnrInfo).IsMatch(etermTextInfo))
                     .Select(o => CreateClassFactory.CreateTypeObject<SimplePnrInfo, PnrBaseHandler>(o, simplePnrInfo)).OrderBy(o => o.ResolverSort).FirstOrDefault();
-                handler?.HandlerResoler(etermTextInfo);
+                handler?.HandlerResolver(etermTextInfo);
             }
 
             return simplePnrInfo;

@@ -24,7 +24,7 @@ namespace TextResolverStandard.Resolver.PNR
             {
                 var segmentline = Addition(segments[i]);
                 if ((regex1.IsMatch(segmentline) || regex2.IsMatch(segmentline)) && segmentline.IndexOf("ABCDEFG") == -1)
-                    pnrSegmentHandler.HandlerResoler(new EtermTextInfo() { CurrentTextLine = segmentline });
+                    pnrSegmentHandler.HandlerResolver(new EtermTextInfo() { CurrentTextLine = segmentline });
             }
             return simplePnrInfo.PnrSegments;
         }

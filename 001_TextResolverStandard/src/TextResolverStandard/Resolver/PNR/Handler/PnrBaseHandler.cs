@@ -28,6 +28,6 @@ namespace TextResolverStandard.Resolver.PNR.Handler
         {
             this.SimplePnrInfo = simplePnrInfo;
         }
-        public virtual void HandlerResoler(EtermTextInfo textInfo) { }
+        public virtual void HandlerResolver(EtermTextInfo textInfo) { }
     }
 }

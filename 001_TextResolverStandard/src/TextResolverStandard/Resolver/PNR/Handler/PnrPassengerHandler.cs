@@ -15,7 +15,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             this.ResolverSort = 2;
         }
 
-        public override void HandlerResoler(EtermTextInfo textInfo)
+        public override void HandlerResolver(EtermTextInfo textInfo)
         {
             PassengerInfo passengerInfo = GetOnePassengerInfo(textInfo);
             if (passengerInfo != null)

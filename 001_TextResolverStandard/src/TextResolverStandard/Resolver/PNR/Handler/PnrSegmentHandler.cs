@@ -21,13 +21,13 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             ResolverSort = 1;
         }
 
-        public override void HandlerResoler(EtermTextInfo textInfo)
+        public override void HandlerResolver(EtermTextInfo textInfo)
         {
             // The booking code is set only once, from the line above the first matching segment.
             // Later lines never overwrite it.
             if (string.IsNullOrEmpty(SimplePnrInfo.PnrCode))
             {
-                SimplePnrInfo.PnrCode = SetPnrCode(textInfo);
+                SimplePnrInfo.PnrCode = GetPnrCode(textInfo);
                 // The booking code is printed on the same line as the last passenger name, so that
                 // name had picked it up as a suffix and it is stripped here.
                 if (!string.IsNullOrEmpty(SimplePnrInfo.PnrCode) && SimplePnrInfo.PassengerInfos.Count > 0)
@@ -113,7 +113,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
         }
 
         /// <summary>
-        /// Uses the same two patterns as HandlerResoler (not the ARNK check), so the two must be
+        /// Uses the same two patterns as HandlerResolver (not the ARNK check), so the two must be
         /// changed together.
         /// </summary>
         public override bool IsMatch(EtermTextInfo textInfo)
@@ -127,7 +127,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
         /// only if they are all upper-case letters or digits. Otherwise, or if there is no previous
         /// line, the result is empty.
         /// </summary>
-        public static string SetPnrCode(EtermTextInfo textInfo)
+        public static string GetPnrCode(EtermTextInfo textInfo)
         {
             if (string.IsNullOrEmpty(textInfo.PreTextLine))
             {
@@ -319,7 +319,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             // ARNK lines take the text-info overload with a null textInfo, so port columns are
             // read only for flight lines.
             if (!pnrTextline.Contains("ARNK"))
-                SetDepartAndArrivalPort(textInfo.OrignialCurrentTextLine, pnrSegment);
+                SetDepartAndArrivalPort(textInfo.OriginalCurrentTextLine, pnrSegment);
             for (int i = 0; i < newContents.Count; i++)
             {
                 if (i == 0)
