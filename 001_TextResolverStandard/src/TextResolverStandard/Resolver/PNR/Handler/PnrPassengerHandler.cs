@@ -10,7 +10,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
 {
     public class PnrPassengerHandler : PnrBaseHandler, IPnrBaseHandler
     {
-        public PnrPassengerHandler(TextResolverStandard.Resolver.PNR.Dtos.SimplePnrInfo simplePnrInfo) : base(simplePnrInfo)
+        public PnrPassengerHandler(SimplePnrInfo simplePnrInfo) : base(simplePnrInfo)
         {
             this.ResolverSort = 2;
         }
@@ -42,12 +42,12 @@ namespace TextResolverStandard.Resolver.PNR.Handler
 
             // The text after the first '.' is taken as the name. The text before it must parse as
             // an int at the end, or int.Parse throws.
-            var regexResult = line.Split(new char[] { '.' });
-            if (regexResult.Length < 2)
+            var lineParts = line.Split(new char[] { '.' });
+            if (lineParts.Length < 2)
                 return null;
 
             // The record code is removed from the name part when the same text appears in it.
-            var nameAndAppellation = !string.IsNullOrEmpty(this.SimplePnrInfo.PnrCode) ? regexResult[1].Replace(this.SimplePnrInfo.PnrCode, "").Trim() : regexResult[1].Trim();
+            var nameAndAppellation = !string.IsNullOrEmpty(this.SimplePnrInfo.PnrCode) ? lineParts[1].Replace(this.SimplePnrInfo.PnrCode, "").Trim() : lineParts[1].Trim();
 
             string appellation = string.Empty;
             // Only the first configured title the name ends with is taken, so the order in the
@@ -68,27 +68,26 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             })[0];
             string childAppellation = string.Empty;
             bool isChild = false;
-            string[] array2 = TextResolverConfig._ChildAppellations.Split(new char[]
+            string[] childAppellations = TextResolverConfig._ChildAppellations.Split(new char[]
             {
                 ','
             });
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < childAppellations.Length; i++)
             {
-                string _str = array2[i];
-                bool flag = nameAndAppellation.ToUpper().EndsWith(_str);
-                if (flag)
+                string childCode = childAppellations[i];
+                if (nameAndAppellation.ToUpper().EndsWith(childCode))
                 {
                     // A child marker is either a trailing code, or a code followed by a birth date
                     // such as "(12MAR15)". The date is not kept in the title.
-                    int appos = nameAndAppellation.LastIndexOf(_str, StringComparison.Ordinal);
+                    int appos = nameAndAppellation.LastIndexOf(childCode, StringComparison.Ordinal);
                     childAppellation = nameAndAppellation.Substring(appos);
                     isChild = true;
                     break;
                 }
                 else
                 {
-                    string s2 = _str + "\\([0-9]{2}[A-Z]{3}[0-9]{2}\\)";
-                    Regex regex = new Regex(s2);
+                    string pattern = childCode + "\\([0-9]{2}[A-Z]{3}[0-9]{2}\\)";
+                    Regex regex = new Regex(pattern);
                     if (regex.IsMatch(nameAndAppellation))
                     {
                         childAppellation = regex.Match(nameAndAppellation).Value;
@@ -111,21 +110,21 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             {
                 // The title is used as a regex pattern. If it appears more than once, only the
                 // last one is removed so the name is kept.
-                MatchCollection count = Regex.Matches(nameAndAppellation, appellation);
-                if (count.Count == 1)
+                MatchCollection matches = Regex.Matches(nameAndAppellation, appellation);
+                if (matches.Count == 1)
                 {
                     returnName = nameAndAppellation.Replace(appellation, string.Empty).Trim();
                 }
                 else
                 {
-                    int count2 = nameAndAppellation.LastIndexOf(appellation);
-                    returnName = nameAndAppellation.Remove(count2).Trim();
+                    int lastIndex = nameAndAppellation.LastIndexOf(appellation);
+                    returnName = nameAndAppellation.Remove(lastIndex).Trim();
                 }
             }
             else if (!string.IsNullOrEmpty(childAppellation))
             {
-                int appended = nameAndAppellation.LastIndexOf(childAppellation);
-                returnName = nameAndAppellation.Remove(appended).Trim();
+                int childIndex = nameAndAppellation.LastIndexOf(childAppellation);
+                returnName = nameAndAppellation.Remove(childIndex).Trim();
                 appellation = childAppellation;
             }
             else if (!string.IsNullOrEmpty(specialAppellation))
@@ -137,24 +136,24 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             {
                 returnName = nameAndAppellation;
             }
-            string typet = "";
+            string surname = "";
             // Text before the first '/' is the surname part, and it is checked against record
             // keywords below.
-            int fslash = returnName.IndexOf('/');
-            if (fslash > -1)
+            int slashIndex = returnName.IndexOf('/');
+            if (slashIndex > -1)
             {
-                typet = returnName.SubstringIf(0, fslash);
+                surname = returnName.SubstringIf(0, slashIndex);
             }
 
             Regex filterPnrNo = new Regex("[a-zA-Z0-9]{2}\\d{3,4}[a-zA-Z]{3}\\d{2}[a-zA-Z]{11}[0-9]{9}");
             string filterText = textInfo.CurrentTextLine.Replace(" ", "");
             // A line that matches the compact booking code pattern after spaces are removed is not
             // treated as a passenger.
-            bool isOSIText = (SimplePnrInfo.PnrSegments == null || SimplePnrInfo.PnrSegments.Count == 0) && !filterPnrNo.IsMatch(filterText);
+            bool isPassengerText = (SimplePnrInfo.PnrSegments == null || SimplePnrInfo.PnrSegments.Count == 0) && !filterPnrNo.IsMatch(filterText);
 
             // Skips lines whose surname part is found in "TN,XN,FP" or contains "-". Such lines
             // are not names.
-            if (isOSIText && (string.IsNullOrEmpty(typet) || !"TN,XN,FP".Contains(typet) && !typet.Contains("-")))
+            if (isPassengerText && (string.IsNullOrEmpty(surname) || !Define.EtermNameGroupExcludeKeys.Contains(surname) && !surname.Contains("-")))
             {
                 PassengerInfo passengerInfo = new PassengerInfo() { ID = int.Parse(index), Name = string.Format("{0}{1}", returnName, !string.IsNullOrEmpty(appellation) ? string.Format(" {0}", appellation) : string.Empty), Appellation = appellation, PassengerType = isChild ? PassengerType.Child : PassengerType.Adult };
                 return passengerInfo;
