@@ -27,15 +27,15 @@ namespace TextResolverStandard.Resolver.SS
                 // The date starts 5 characters past the class letter. The 7 characters read
                 // include the padding around it.
                 string flightDate = pnrTextline.Substring(pnrTextline.IndexOf(airNo + " " + airSeat) + airNo.Length + 2 + 3, 7);// 29AUG
-                string depandArr = pnrTextline.Substring(pnrTextline.IndexOf(flightDate) + flightDate.Length + 2, 6);// HKGSZV
-                string actionCode = pnrTextline.Substring(pnrTextline.IndexOf(depandArr) + depandArr.Length + 1, 3);//  HK1
+                string depAndArr = pnrTextline.Substring(pnrTextline.IndexOf(flightDate) + flightDate.Length + 2, 6);// HKGSZV
+                string actionCode = pnrTextline.Substring(pnrTextline.IndexOf(depAndArr) + depAndArr.Length + 1, 3);//  HK1
                 // The departure time starts 7 characters after the airport pair: a space, the
                 // 3-character action code and 3 more characters.
-                string departTime = pnrTextline.Substring(pnrTextline.IndexOf(depandArr) + depandArr.Length + 1 + 3 + 3, 4);//  HK1   1220
-                string arraivalTime = pnrTextline.Substring(pnrTextline.IndexOf(departTime) + departTime.Length + 1, 4);//  1620
+                string departTime = pnrTextline.Substring(pnrTextline.IndexOf(depAndArr) + depAndArr.Length + 1 + 3 + 3, 4);//  HK1   1220
+                string arrivalTime = pnrTextline.Substring(pnrTextline.IndexOf(departTime) + departTime.Length + 1, 4);//  1620
                 // The two characters after the arrival time become ModifyDate. Text that is not a
                 // number, or missing, leaves it at 0.
-                string modifyDatestr = SubstringIf(pnrTextline, pnrTextline.IndexOf(arraivalTime) + arraivalTime.Length + 1, 2);
+                string modifyDatestr = SubstringIf(pnrTextline, pnrTextline.IndexOf(arrivalTime) + arrivalTime.Length + 1, 2);
                 int modifyDate = 0;
                 if (!string.IsNullOrEmpty(modifyDatestr.Trim()))
                 {
@@ -50,12 +50,12 @@ namespace TextResolverStandard.Resolver.SS
                     AirNumber = airNo.Substring(4),
                     Seat = airSeat,
                     FlightDate = flightDate,
-                    DepartAirport = depandArr.Substring(0, 3),
-                    ArrivalAirport = depandArr.Substring(3),
+                    DepartAirport = depAndArr.Substring(0, 3),
+                    ArrivalAirport = depAndArr.Substring(3),
                     ActionCode = actionCode.Substring(0, 2),
                     BookCount = int.Parse(actionCode.Substring(2, 1)),
                     DepartureTime = departTime,
-                    ArrivalTime = arraivalTime,
+                    ArrivalTime = arrivalTime,
                     ModifyDate = modifyDate
                 };
                 if (!ss.IsShareAirLine && airNo.Contains("*"))

@@ -267,12 +267,12 @@ namespace TextResolverStandard.Resolver.PNR.Handler
             string actionType = pnrTextline.Substring(32, 3);
             string departTime = pnrTextline.Substring(38, 4);
             string arrivalTime = pnrTextline.Substring(43, 4);
-            string seatUpgradeDate = pnrTextline.SubstringIf(47, 2);
-            int modityDate = 0;
+            string modifyDateStr = pnrTextline.SubstringIf(47, 2);
+            int modifyDate = 0;
             // A blank or non-numeric day-shift column leaves ModifyDate at 0.
-            if (!string.IsNullOrEmpty(seatUpgradeDate.Trim()))
+            if (!string.IsNullOrEmpty(modifyDateStr.Trim()))
             {
-                int.TryParse(seatUpgradeDate, out modityDate);
+                int.TryParse(modifyDateStr, out modifyDate);
             }
 
             PnrSegment pnrSegment = new PnrSegment
@@ -289,7 +289,7 @@ namespace TextResolverStandard.Resolver.PNR.Handler
                 BookCount = int.Parse(actionType.Substring(2, 1)),
                 DepartureTime = departTime,
                 ArrivalTime = arrivalTime,
-                ModifyDate = modityDate
+                ModifyDate = modifyDate
             };
             // Must run before the codeshare check, since PortD/PortA/Sseat come from the same
             // line.
