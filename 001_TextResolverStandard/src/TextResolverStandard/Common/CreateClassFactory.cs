@@ -15,16 +15,14 @@ namespace TextResolverStandard.Common
         {
             ConstructorInfo cons = t.GetConstructor(new[] { typeof(TInput) });
             object[] param = new object[] { input };
-            var pnrPriceResolver = (TResult)cons.Invoke(param);
-            return pnrPriceResolver;
+            return (TResult)cons.Invoke(param);
         }
 
         public static TResult CreateTypeObject<TResult>(Type t)
         {
             ConstructorInfo cons = t.GetConstructor(new Type[0]);
             object[] param = new object[0];
-            var pnrPriceResolver = (TResult)cons.Invoke(param);
-            return pnrPriceResolver;
+            return (TResult)cons.Invoke(param);
         }
 
         /// <summary>

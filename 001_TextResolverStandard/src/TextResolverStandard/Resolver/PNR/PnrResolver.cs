@@ -33,7 +33,7 @@ namespace TextResolverStandard.Resolver.PNR
                 // Every line gets every handler type. Only the matching handler with the lowest
                 // ResolverSort runs. Handlers share simplePnrInfo, so a handler's match can depend
                 // on lines handled earlier.
-                var list = CreateClassFactory.GetAllSubclass<IPnrBaseHandler>();
+                var handlerTypes = CreateClassFactory.GetAllSubclass<IPnrBaseHandler>();
                 EtermTextInfo etermTextInfo = new EtermTextInfo()
                 {
                     CurrentTextLine = currentLine,
@@ -42,7 +42,7 @@ namespace TextResolverStandard.Resolver.PNR
                 };
 
                 // Matching handlers are built twice: once for IsMatch and again to run.
-                var handler = list
+                var handler = handlerTypes
                     .Where(o => CreateClassFactory.CreateTypeObject<SimplePnrInfo, PnrBaseHandler>(o, simplePnrInfo).IsMatch(etermTextInfo))
                     .Select(o => CreateClassFactory.CreateTypeObject<SimplePnrInfo, PnrBaseHandler>(o, simplePnrInfo)).OrderBy(o => o.ResolverSort).FirstOrDefault();
                 handler?.HandlerResolver(etermTextInfo);
@@ -59,23 +59,23 @@ namespace TextResolverStandard.Resolver.PNR
             //SSR FOID
             //SSR DOCS
             //OSI
-            Regex regexSetSSR_a = new Regex("[0-9]{1,}\\.{1}SSR FOID");
+            Regex regexSsrFoid = new Regex("[0-9]{1,}\\.{1}SSR FOID");
             // Each pattern needs the item number right before the keyword with no space, for
             // example "5.SSR DOCS".
-            Regex regexSetSSR_b = new Regex("[0-9]{1,}\\.{1}SSR DOCS");
-            Regex regexSetSSR_c = new Regex("[0-9]{1,}\\.{1}SSR DOCA");
-            Regex regexSetOSI = new Regex("[0-9]{1,}\\.{1}OSI");
+            Regex regexSsrDocs = new Regex("[0-9]{1,}\\.{1}SSR DOCS");
+            Regex regexSsrDoca = new Regex("[0-9]{1,}\\.{1}SSR DOCA");
+            Regex regexOsi = new Regex("[0-9]{1,}\\.{1}OSI");
 
             foreach (var item in pnrLines)
             {
                 //SSR - foid
-                IfMatchAddToList(returnList, regexSetSSR_a, item, "SSR FOID");
+                IfMatchAddToList(returnList, regexSsrFoid, item, "SSR FOID");
                 //SSR - docs
-                IfMatchAddToList(returnList, regexSetSSR_b, item, "SSR DOCS");
+                IfMatchAddToList(returnList, regexSsrDocs, item, "SSR DOCS");
                 //SSR - DOCA XT CTCT
-                IfMatchAddToList(returnList, regexSetSSR_c, item, "SSR DOCA");
+                IfMatchAddToList(returnList, regexSsrDoca, item, "SSR DOCA");
                 //OSI
-                IfMatchAddToList(returnList, regexSetOSI, item, "OSI");
+                IfMatchAddToList(returnList, regexOsi, item, "OSI");
             }
             return returnList;
         }

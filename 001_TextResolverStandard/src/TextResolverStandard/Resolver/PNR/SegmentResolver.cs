@@ -15,8 +15,8 @@ namespace TextResolverStandard.Resolver.PNR
         /// </summary>
         public List<PnrSegment> Resolver(string line)
         {
-            System.Text.RegularExpressions.Regex regex1 = new System.Text.RegularExpressions.Regex("[A-Z0-9]{2}[0-9]{3,}\\s+[A-Z]{1}");
-            System.Text.RegularExpressions.Regex regex2 = new System.Text.RegularExpressions.Regex("[A-Z0-9]{2}[0-9]{3,}\\s+[A-Z]{1}[0-9]{1}");
+            Regex regex1 = new Regex("[A-Z0-9]{2}[0-9]{3,}\\s+[A-Z]{1}");
+            Regex regex2 = new Regex("[A-Z0-9]{2}[0-9]{3,}\\s+[A-Z]{1}[0-9]{1}");
             string[] segments = line.Split(new char[2] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
             SimplePnrInfo simplePnrInfo = new SimplePnrInfo();
             PnrSegmentHandler pnrSegmentHandler = new PnrSegmentHandler(simplePnrInfo);
