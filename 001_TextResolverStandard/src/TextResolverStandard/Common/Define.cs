@@ -16,7 +16,7 @@ namespace TextResolverStandard.Common
         /// </summary>
         public const string EtermLineBreak = "\r";
         /// <summary>
-        /// Etem Name 解析后需要排除的
+        /// Eterm Name 解析后需要排除的
         /// </summary>
         public const string EtermNameGroupExcludeKeys = "TN,XN,FP";
         #endregion

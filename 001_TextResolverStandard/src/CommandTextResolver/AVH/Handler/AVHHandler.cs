@@ -174,8 +174,8 @@ namespace CommandTextResolver.AVH.Handler
         {
             // "[A-Z]*" also matches an empty string, so a flight number that starts with a digit
             // gives "" rather than null.
-            string strCommand = "[A-Z]*";
-            MatchCollection airCoList = Utils.GetRegexCollection(strCommand, airNo);
+            string pattern = "[A-Z]*";
+            MatchCollection airCoList = Utils.GetRegexCollection(pattern, airNo);
             if (airCoList.Count > 0)
             {
                 return airCoList[0].Value.Trim();
